@@ -1,0 +1,16 @@
+using System.Web.Routing;
+using Microsoft.AspNet.FriendlyUrls;
+
+namespace tugasazure
+{
+    public static class RouteConfig
+    {
+        public static void RegisterRoutes(RouteCollection routes)
+        {
+            var settings = new FriendlyUrlSettings();
+            settings.AutoRedirectMode = RedirectMode.Off;
+            
+            routes.EnableFriendlyUrls(settings);
+        }
+    }
+}

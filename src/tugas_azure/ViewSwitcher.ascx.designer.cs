@@ -1,0 +1,6 @@
+namespace tugasazure {
+    
+    
+    public partial class ViewSwitcher {
+    }
+}
