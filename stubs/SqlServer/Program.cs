@@ -38,7 +38,7 @@ void Serve(Stream s)
             BinaryWriter w = new BinaryWriter(new MemoryStream());
             if (head[0] == 0x12) w.Write(Convert.FromHexString("00000B00060100110001FF10001000000002"));
             if (head[0] == 0x10) w.Write(Convert.FromHexString("E3080007050904D0003400AD0A0001740000040010001000FD000000000000000000000000"));
-            if (head[0] == 0x01) Execute(w, Encoding.Unicode.GetString(m, BitConverter.ToInt32(m), m.Length - BitConverter.ToInt32(m)), []);
+            if (head[0] == 0x01) Execute(w, Encoding.Unicode.GetString(m[BitConverter.ToInt32(m)..]), []);
             if (head[0] == 0x03) Rpc(w, m);
 
             /*jawaban dalam paket tipe 0x04 sampai 4096 byte, yang terakhir status 0x01*/
@@ -74,8 +74,12 @@ void Rpc(BinaryWriter w, byte[] m)
         else
         {
             int n = BitConverter.ToUInt16(m, p + 8);
-            if (n != 0xFFFF) value = Encoding.Unicode.GetString(m, p + 10, n);
-            p += 10 + (n == 0xFFFF ? 0 : n);
+            p += 10;
+            if (n != 0xFFFF)
+            {
+                value = Encoding.Unicode.GetString(m, p, n);
+                p += n;
+            }
         }
         values.Add((name, value));
     }
@@ -87,7 +91,7 @@ void Execute(BinaryWriter w, string sql, IEnumerable<(string, object)> parameter
     lock (db)
     try
     {
-        SqliteCommand command = new SqliteCommand(sql, db);
+        using SqliteCommand command = new SqliteCommand(sql, db);
         foreach ((string name, object value) in parameters) command.Parameters.AddWithValue(name, value);
         using SqliteDataReader reader = command.ExecuteReader();
         if (reader.FieldCount == 0)
