@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
 using System.Web;
@@ -14,14 +15,23 @@ namespace tugasazure.Class
         public dbManipulation()
         {
             sc = new SqlConnection(connStr);
-            sc.Open();
         }
 
         /*DoQuery digunakan untuk mengeksekusi insert, update, delete*/
         public int doQuery(string query)
         {
             SqlCommand command = new SqlCommand(query, sc);
-            int retVal = command.ExecuteNonQuery();
+            int retVal;
+            /*koneksi dibuka per query dan selalu ditutup lagi*/
+            sc.Open();
+            try
+            {
+                retVal = command.ExecuteNonQuery();
+            }
+            finally
+            {
+                sc.Close();
+            }
             if (retVal > 0)
             {
                 /*kalo positif berarti berhasil eksekusi, kalo -1 gagal*/
@@ -41,7 +51,17 @@ namespace tugasazure.Class
             {
                 command.Parameters.AddRange(parameters);
             }
-            int retVal = command.ExecuteNonQuery();
+            int retVal;
+            /*koneksi dibuka per query dan selalu ditutup lagi*/
+            sc.Open();
+            try
+            {
+                retVal = command.ExecuteNonQuery();
+            }
+            finally
+            {
+                sc.Close();
+            }
             if (retVal > 0)
             {
                 return retVal;
@@ -56,7 +76,9 @@ namespace tugasazure.Class
         public SqlDataReader getResult(string query)
         {
             SqlCommand command = new SqlCommand(query, sc);
-            SqlDataReader res = command.ExecuteReader();
+            sc.Open();
+            /*koneksi ikut tertutup saat reader ditutup*/
+            SqlDataReader res = command.ExecuteReader(CommandBehavior.CloseConnection);
             return res;
         }
 

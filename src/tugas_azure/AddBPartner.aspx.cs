@@ -30,7 +30,7 @@ namespace tugasazure
 
             }  catch (Exception ex)
             {
-                info.Text = "Failed to Save Data. Error : " + ex;
+                info.Text = "Failed to Save Data. Error : " + ex.Message;
             }
         }
 
