@@ -21,17 +21,7 @@ namespace tugasazure.Class
         public int doQuery(string query)
         {
             SqlCommand command = new SqlCommand(query, sc);
-            int retVal;
-            /*koneksi dibuka per query dan selalu ditutup lagi*/
-            sc.Open();
-            try
-            {
-                retVal = command.ExecuteNonQuery();
-            }
-            finally
-            {
-                sc.Close();
-            }
+            int retVal = executeNonQuery(command);
             if (retVal > 0)
             {
                 /*kalo positif berarti berhasil eksekusi, kalo -1 gagal*/
@@ -51,17 +41,7 @@ namespace tugasazure.Class
             {
                 command.Parameters.AddRange(parameters);
             }
-            int retVal;
-            /*koneksi dibuka per query dan selalu ditutup lagi*/
-            sc.Open();
-            try
-            {
-                retVal = command.ExecuteNonQuery();
-            }
-            finally
-            {
-                sc.Close();
-            }
+            int retVal = executeNonQuery(command);
             if (retVal > 0)
             {
                 return retVal;
@@ -70,6 +50,20 @@ namespace tugasazure.Class
             {
                 return -1;
 
+            }
+        }
+
+        /*koneksi dibuka per query dan selalu ditutup lagi*/
+        private int executeNonQuery(SqlCommand command)
+        {
+            sc.Open();
+            try
+            {
+                return command.ExecuteNonQuery();
+            }
+            finally
+            {
+                sc.Close();
             }
         }
 
