@@ -18,13 +18,13 @@ namespace tugasazure.Class
             /*SQL untuk insert data ke tabel Ms_BusinessPartner*/
             string q = "INSERT INTO Ms_BusinessPartner (Code,Name,Description,ContactNo,Email,CreatedBy,CreatedDate) VALUES (@code,@name,@description,@contact,@email,@createBy,@createdDate)";
             if (doQuery(q,
-                new SqlParameter("@code", (object)(code ?? "")),
-                new SqlParameter("@name", (object)(name ?? "")),
-                new SqlParameter("@description", (object)(description ?? "")),
-                new SqlParameter("@contact", (object)(contact ?? "")),
-                new SqlParameter("@email", (object)(email ?? "")),
-                new SqlParameter("@createBy", (object)(createBy ?? "")),
-                new SqlParameter("@createdDate", (object)DateTime.Now)) > 0)
+                new SqlParameter("@code", code ?? ""),
+                new SqlParameter("@name", name ?? ""),
+                new SqlParameter("@description", description ?? ""),
+                new SqlParameter("@contact", contact ?? ""),
+                new SqlParameter("@email", email ?? ""),
+                new SqlParameter("@createBy", createBy ?? ""),
+                new SqlParameter("@createdDate", DateTime.Now)) > 0)
             {
                 return true;
             }
